@@ -1,0 +1,6 @@
+namespace TopshelfService
+{
+    partial class Service
+    {
+    }
+}
